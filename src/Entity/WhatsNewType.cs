@@ -1,0 +1,11 @@
+using System;
+
+namespace RW.Data.Entity
+{
+	[Serializable]
+	public enum WhatsNewType
+	{
+		UpgradeComplete,
+        General
+	}
+}

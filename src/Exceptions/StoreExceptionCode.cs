@@ -1,0 +1,14 @@
+namespace RW.Data.Exceptions
+{
+    public enum StoreExceptionCode
+    {
+        OK,
+        NotEnoughSilver,
+        NotEnoughGold,
+        NotEnoughPoints,
+        DalException,
+        GeneralException,
+        RouletteFailed,
+        VendotTokenIsInvalid
+    }
+}

@@ -1,0 +1,11 @@
+namespace RW.Data.Exceptions
+{
+    public enum UpgradeExceptionCode
+    {
+        MaxLevelReached,
+        GeneralException,
+        PlayerWasNotSet,
+        PlayerRobotCollectionIsEmpty,
+        PlayerRobotWasNotFound
+    }
+}
