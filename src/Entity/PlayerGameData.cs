@@ -5,6 +5,20 @@ using System.Linq;
 namespace RW.Data.Entity
 {
     /// <summary>
+    /// Match data of one player: finds, resets and spawns the robot that RobotId names.
+    /// </summary>
+    [Serializable]
+    public abstract class PlayerGameData
+    {
+        public int PlayerUniqueIndex { get; set; }
+        public int RobotId { get; set; }
+
+        public abstract Position GetRobotPosition();
+        public abstract void NullRobotPosition();
+        public abstract PlayerSpawnData GetSpawnData();
+    }
+
+    /// <summary>
     /// Match data for a player fighting with a single robot. Robot must be set before any override
     /// is called, since each one dereferences it.
     /// </summary>

@@ -1,0 +1,36 @@
+using System;
+
+namespace RW.Data.Entity
+{
+    /// <summary>
+    /// One upgrade in Robot.BodyUpgrades. Its Id is the one PlayerRobot.BodyUpgradeId holds.
+    /// </summary>
+    [Serializable]
+    public class BodyUpgrade
+    {
+        public int Id { get; set; }
+
+        /// <summary>
+        /// Layout: Id as int32 (4 bytes).
+        /// </summary>
+        public byte[] Serialize()
+        {
+            using (var ms = new System.IO.MemoryStream())
+            {
+                var bw = new System.IO.BinaryWriter(ms);
+                bw.Write(Id);
+                bw.Flush();
+
+                return ms.ToArray();
+            }
+        }
+
+        public static BodyUpgrade Deserialize(byte[] param)
+        {
+            using (var br = new System.IO.BinaryReader(new System.IO.MemoryStream(param)))
+            {
+                return new BodyUpgrade { Id = br.ReadInt32() };
+            }
+        }
+    }
+}
