@@ -84,7 +84,7 @@ namespace RW.Data.Entity
                            Slot3 = -1,
                            Wins = 0,
                            IsRightHandler = true,
-                           LocaleId = 2,
+                           LocaleId = (int)Locales.Russian,
                            VolumeLevel = 10,
                            ShowAd = true,
                            Robots = new List<PlayerRobot>()
