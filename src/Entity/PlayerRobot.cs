@@ -22,7 +22,7 @@ namespace RW.Data.Entity
         public DateTime? BodyUpgradeStarted { set; get; }
         public int BodyUpgradeTimeToComplete { set; get; }
         /// <summary>
-        /// Only InstallUpgrade touches this, resetting it to 0. The shown methods work out
+        /// Only InstallUpgrade touches this, resetting it to 0. The other methods work out
         /// remaining time from Started and TimeToComplete instead.
         /// </summary>
         public int BodyUpgradeTimeRemaining { set; get; }
